@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Resources;
 using QuabeLix.Utils;
-using QuabeLix.drawTools;
+using QuabeLix.DrawTools;
 using QuabeLix.ToolBoxLib;
 using QuabeLix.ToolBoxLib.ToolBoxDisp;
 
