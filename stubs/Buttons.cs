@@ -22,7 +22,8 @@ namespace QuabeLix.ToolBoxLib
 		/// </summary>
 		public ToolBox_But()
 		{
-			Font = new Font(FontFamily.GenericSansSerif, 6.5f);
+			Font = new Font(FontFamily.GenericSansSerif, 6f);
+			Padding = Padding.Empty;
 		}
 
 		public ToolBox_But(Point location, Size size, ToolTip tt, string tip, ToolBox_Disp owner, DrawObject obj, int number)
