@@ -46,6 +46,11 @@ public class JobTests
 		return parent.Controls.OfType<T>().Select(b => b.drawObj).ToList();
 	}
 
+	static IEnumerable<Control> All(Control parent)
+	{
+		return parent.Controls.Cast<Control>().SelectMany(All).Concat(new[] { parent });
+	}
+
 	static string QuickTextKey(int n)
 	{
 		return "DrawTB_Volleyball.QuickBut_" + n + ".text";
@@ -161,9 +166,7 @@ public class JobTests
 			Assert.Same(d.closePanel, d.clDrawModeToUse.Parent);
 			Assert.Same(d.closePanel, d.clCurrentDrawObj.Parent);
 
-			foreach (ToolBox_But b in d.openPanel.Controls.Cast<Control>().Concat(d.closePanel.Controls.Cast<Control>())
-				.SelectMany(c => c.Controls.Cast<Control>().Concat(new[] { c })).SelectMany(c => c.Controls.Cast<Control>().Concat(new[] { c }))
-				.OfType<ToolBox_But>())
+			foreach (ToolBox_But b in All(d.openCont).Concat(All(d.closedCont)).OfType<ToolBox_But>())
 			{
 				Assert.NotEqual("", d.ToolTip1.GetToolTip(b));
 			}
