@@ -67,12 +67,12 @@ namespace QuabeLix.ToolBoxLib.ToolBoxDisp
 		public ToolBox_Disp(DockStyle de, int topOff, Rectangle rect, ToolBoxMngr mngr) : this()
 		{
 			dockEdge = de;
-			TopOffset = topOff;
+			topOffset = topOff;
+			mainRect = rect;
 			myMngr = mngr;
 			OpenWidth = 90;
 			OpenHeight = 30;
 			clHeadLabel.Text = opHeadLabel.Text = GetType().Name;
-			MainResize(rect);
 			CloseIt(true);
 		}
 
