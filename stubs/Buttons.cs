@@ -109,6 +109,16 @@ namespace QuabeLix.ToolBoxLib.ExtraObjBut
 	{
 		public ExtraObj_But(Point location, Size size, int number, DrawObject obj, ToolTip tt, string tip, ToolBox_Disp owner)
 			: base(location, size, tt, tip, owner, obj, number) { }
+
+		protected override void OnClick(EventArgs e)
+		{
+			base.OnClick(e);
+			DrawTB_Control draw = owner as DrawTB_Control;
+			if (draw != null)
+			{
+				draw.ExtraObj_Click(number);
+			}
+		}
 	}
 }
 

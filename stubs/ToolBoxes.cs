@@ -76,6 +76,15 @@ namespace QuabeLix.ToolBoxLib
 			extraCont2.Visible = false;
 		}
 
+		/// <summary>
+		/// Shows the panel of extra button 2 (highlighters) or 3 (court text), or hides it if it is showing.
+		/// </summary>
+		public void ExtraObj_Click(int number)
+		{
+			Panel cont = number == 2 ? extraCont2 : rinkTextCont;
+			cont.Visible = !cont.Visible;
+		}
+
 		public virtual void UpdateFavorites() { }
 		public void setPreference() { }
 		public virtual void saveTextButtonText() { }
@@ -103,7 +112,10 @@ namespace QuabeLix.ToolBoxLib
 		protected void rinkText_TB_LostFocus(object sender, EventArgs e) { }
 		protected void rinkText_TB_Click(object sender, EventArgs e) { }
 		protected void rinkText_FontBut_Click(object sender, EventArgs e) { }
-		protected void rinkText_Close_Click(object sender, EventArgs e) { }
+		protected void rinkText_Close_Click(object sender, EventArgs e)
+		{
+			rinkTextCont.Visible = false;
+		}
 		protected void rinkText_Close_MouseEnter(object sender, EventArgs e) { }
 		protected void rinkText_Close_MouseLeave(object sender, EventArgs e) { }
 		protected void savedLine_DragDrop(object sender, DragEventArgs e) { }

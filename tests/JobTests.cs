@@ -17,6 +17,7 @@ using QuabeLix.DrawTools.Enums;
 using QuabeLix.ToolBox.Volleyball;
 using QuabeLix.ToolBoxLib;
 using QuabeLix.ToolBoxLib.ColorBut;
+using QuabeLix.ToolBoxLib.ExtraObjBut;
 using QuabeLix.ToolBoxLib.LineEndObjBut;
 using QuabeLix.ToolBoxLib.LineObjBut;
 using QuabeLix.ToolBoxLib.ObjectObjBut;
@@ -170,6 +171,27 @@ public class JobTests
 			{
 				Assert.NotEqual("", d.ToolTip1.GetToolTip(b));
 			}
+		}
+	}
+
+	[Fact]
+	public void ExtraButtonsShowAndHideTheHighlighterAndCourtTextPanels()
+	{
+		using (Form form = new Form())
+		{
+			DrawTB_Control d = Host.Start(form).DrawTBox;
+			List<ExtraObj_But> extra = d.objectGroup.Controls.OfType<ExtraObj_But>().ToList();
+
+			extra.Single(b => b.number == 3).PerformClick();
+			Assert.True(d.rinkTextCont.Visible);
+			Assert.False(d.extraCont2.Visible);
+			d.rinkText_Close.PerformClick();
+			Assert.False(d.rinkTextCont.Visible);
+
+			extra.Single(b => b.number == 2).PerformClick();
+			Assert.True(d.extraCont2.Visible);
+			extra.Single(b => b.number == 2).PerformClick();
+			Assert.False(d.extraCont2.Visible);
 		}
 	}
 
