@@ -256,7 +256,7 @@ public class JobTests
 			Assert.Equal(new Point(30, 247), mod.butDelete.Location);
 
 			mod.CloseIt(true);
-			int[] tops = { 40, 25, 130, 175, 220, 260 };
+			int[] tops = { 40, 85, 130, 175, 220, 260 };
 			for (int i = 0; i < options.Length; i++)
 			{
 				Assert.Same(form, options[i].openCont.Parent);

@@ -148,7 +148,7 @@ namespace QuabeLix.ToolBox.Volleyball {
 				myMngr.myOwner.Controls.Add(lineOpt.openCont);
 				lineEndOpt.CloseIt(true);
 				lineEndOpt.dockEdge = DockStyle.Right;
-				lineEndOpt.TopOffset = 25;
+				lineEndOpt.TopOffset = 85;
 				lineEndOpt.leftOffset = 0;
 				lineEndOpt.closedCont.Visible = true;
 				lineEndOpt.PinnedDown = false;
@@ -331,7 +331,8 @@ namespace QuabeLix.ToolBox.Volleyball {
 				SolidBrush bkgrBrush;
 
 				string DrillStr = resmgr.GetString("clHeadLabel_Vert_Text");
-				Font drawFont = new Font(new FontFamily("Arial"),10.0f,FontStyle.Bold,GraphicsUnit.Point);
+				FontFamily drawFamily = new FontFamily("Arial");
+				Font drawFont = new Font(drawFamily,10.0f,FontStyle.Bold,GraphicsUnit.Point);
 				PointF drawPoint = new PointF(1f,10.0f);
 				StringFormat dFormat = new StringFormat();
 				if (somethingActive) {
@@ -343,6 +344,10 @@ namespace QuabeLix.ToolBox.Volleyball {
 
 				e.Graphics.DrawString(DrillStr,drawFont,bkgrBrush,
 					drawPoint,dFormat);
+				drawFont.Dispose();
+				drawFamily.Dispose();
+				bkgrBrush.Dispose();
+				dFormat.Dispose();
 			}
 		}
 	}
