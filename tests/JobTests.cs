@@ -353,7 +353,7 @@ public class JobTests
 	public void EveryStringTheModuleAsksForIsThere()
 	{
 		var files = new Dictionary<string, Type> {
-			{ "ModTB_Control_Drill.cs", typeof(ModTB_Control_Volleyball) },
+			{ "ModTB_Control_Volleyball.cs", typeof(ModTB_Control_Volleyball) },
 			{ "LineOptTB_Control_Volleyball.cs", typeof(LineOptTB_Control_Volleyball) },
 			{ "LineEndOptTB_Control_Volleyball.cs", typeof(LineEndOptTB_Control_Volleyball) },
 			{ "JoueurOptTB_Control_Volleyball.cs", typeof(JoueurOptTB_Control_Volleyball) } };
