@@ -14,7 +14,6 @@ namespace QuabeLix.ToolBox.Volleyball
         public ToolBoxMngr_Volleyball(Form owner, Rectangle rect)
         {
             myOwner = owner;
-            Rectangle rectangle = rect;
 
 
 
@@ -31,7 +30,7 @@ namespace QuabeLix.ToolBox.Volleyball
 
             owner.Controls.Add(this.rightPanel);
 
-            BankTBox = new BankTB_Control(DockStyle.Left, 0, rectangle, this);
+            BankTBox = new BankTB_Control(DockStyle.Left, 0, rect, this);
 
             leftPanel.Controls.Add(BankTBox.closedCont);
             owner.Controls.Add(BankTBox.openCont);
@@ -45,7 +44,7 @@ namespace QuabeLix.ToolBox.Volleyball
                 new DrawTB_Control_Volleyball(
                     DockStyle.Left, 
                     BankTBox.TopOffset + BankTBox.ClosedHeight, 
-                    rectangle, this);
+                    rect, this);
 
             leftPanel.Controls.Add(DrawTBox.closedCont);
             owner.Controls.Add(DrawTBox.openCont);
@@ -56,7 +55,7 @@ namespace QuabeLix.ToolBox.Volleyball
             LogoMngrTBox = new LogoMngrTB_Control(
                 DockStyle.Left,
                 DrawTBox.TopOffset + DrawTBox.ClosedHeight, 
-                rectangle, this);
+                rect, this);
 
             leftPanel.Controls.Add(LogoMngrTBox.closedCont);
 
@@ -72,12 +71,10 @@ namespace QuabeLix.ToolBox.Volleyball
 
             LogoMngrTBox.justStartingUp = false;
 
-            Rectangle rectangleUI = new Rectangle(rectangle.Location, rectangle.Size);
-
             TextBoxTBox = new TextBoxOptTB_Control(
                         DockStyle.Right, 
                         0, 
-                        rectangleUI, 
+                        rect, 
                         this, 
                         true);
 
@@ -89,7 +86,7 @@ namespace QuabeLix.ToolBox.Volleyball
                 new ModTB_Control_Volleyball(
                     DockStyle.Right, 
                     TextBoxTBox.TopOffset + TextBoxTBox.ClosedHeight, 
-                    rectangleUI, this, true);
+                    rect, this, true);
 
             ModTBox.HorizScrollOnly = true;
 
