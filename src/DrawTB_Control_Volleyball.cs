@@ -126,14 +126,14 @@ namespace QuabeLix.ToolBox.Volleyball
 
             // 3 line Types
             ttText = ToolBoxVolleyballRessource.getStringValue("DrawTB_C.lineBut_forward_ToolTip");
-            for (int _a = 1; _a <= 3; _a++)
+            for (int butNum = 1; butNum <= 3; butNum++)
             {
-                ttValue = ttText + Convert.ToString(_a);
+                ttValue = ttText + Convert.ToString(butNum);
                 lineUsedSet = new DrawLineGDI(Color.Black, Convert.ToInt32(lineWidth), DrawModeEnum.SingleLine,
                     points, 1, new DrawNoLineEnd());
 
                 // Add new LineType Picture
-                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (_a - 1)
+                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (butNum - 1)
                     , top), new Size(fWidth, fHeight), lineUsedSet, ToolTip1, ttValue, this);
                 lineBut.FlatStyle = FlatStyle.Popup;
                 lineBut.MouseEnter += new EventHandler(this.mouseOverOpen);
@@ -145,14 +145,14 @@ namespace QuabeLix.ToolBox.Volleyball
             lineWidth = 1;
             ttText = ToolBoxVolleyballRessource.getStringValue("DrawTB_C.lineBut_pass_ToolTip");
             // 3 more line types
-            for (int _a = 1; _a <= 3; _a++)
+            for (int butNum = 1; butNum <= 3; butNum++)
             {
-                ttValue = ttText + Convert.ToString(_a);
+                ttValue = ttText + Convert.ToString(butNum);
                 lineUsedSet = new DrawLineGDI(Color.Black, Convert.ToInt32(lineWidth), DrawModeEnum.SingleLine,
                     points, 2, new DrawNoLineEnd());
 
                 // Add new LineType Picture
-                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (_a - 1)
+                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (butNum - 1)
                     , top), new Size(fWidth, fHeight),
                     lineUsedSet, ToolTip1, ttValue, this);
                 lineBut.FlatStyle = FlatStyle.Popup;
@@ -165,14 +165,14 @@ namespace QuabeLix.ToolBox.Volleyball
             lineWidth = 1;
             ttText = ToolBoxVolleyballRessource.getStringValue("DrawTB_C.lineBut_backward_ToolTip");
             // 3 more line types
-            for (int _a = 1; _a <= 3; _a++)
+            for (int butNum = 1; butNum <= 3; butNum++)
             {
-                ttValue = ttText + Convert.ToString(_a);
+                ttValue = ttText + Convert.ToString(butNum);
                 lineUsedSet = new DrawLineArriere(Color.Black, Convert.ToInt32(lineWidth), DrawModeEnum.SingleLine,
                     points, 1, new DrawNoLineEnd());
 
                 // Add new LineType Picture
-                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (_a - 1)
+                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (butNum - 1)
                     , top), new Size(fWidth, fHeight),
                     lineUsedSet, ToolTip1, ttValue, this);
                 lineBut.FlatStyle = FlatStyle.Popup;
@@ -185,14 +185,14 @@ namespace QuabeLix.ToolBox.Volleyball
             ttText = ToolBoxVolleyballRessource.getStringValue("DrawTB_C.lineBut_backwardWpuck_ToolTip");
             top = top + fHeight + 2;
             lineWidth = 1;
-            for (int _a = 1; _a <= 3; _a++)
+            for (int butNum = 1; butNum <= 3; butNum++)
             {
-                ttValue = ttText + Convert.ToString(_a);
+                ttValue = ttText + Convert.ToString(butNum);
                 lineUsedSet = new DrawLineArriere(Color.Black, Convert.ToInt32(lineWidth), DrawModeEnum.SingleLine,
                     points, 2, new DrawNoLineEnd());
 
                 // Add new LineType Picture
-                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (_a - 1)
+                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (butNum - 1)
                     , top), new Size(fWidth, fHeight),
                     lineUsedSet, ToolTip1, ttValue, this);
                 lineBut.FlatStyle = FlatStyle.Popup;
@@ -205,14 +205,14 @@ namespace QuabeLix.ToolBox.Volleyball
             lineWidth = 1;
             ttText = ToolBoxVolleyballRessource.getStringValue("DrawTB_C.lineBut_forwardWpuck_ToolTip");
             // 3 more line types
-            for (int _a = 1; _a <= 3; _a++)
+            for (int butNum = 1; butNum <= 3; butNum++)
             {
-                ttValue = ttText + Convert.ToString(_a);
+                ttValue = ttText + Convert.ToString(butNum);
                 lineUsedSet = new DrawLineAvantRondelle(Color.Black, Convert.ToInt32(lineWidth), DrawModeEnum.SingleLine,
                     points, 1, new DrawNoLineEnd());
 
                 // Add new LineType Picture
-                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (_a - 1)
+                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (butNum - 1)
                     , top), new Size(fWidth, fHeight),
                     lineUsedSet, ToolTip1, ttValue, this);
                 lineBut.FlatStyle = FlatStyle.Popup;
@@ -225,14 +225,14 @@ namespace QuabeLix.ToolBox.Volleyball
             top = top + fHeight + 2;
             lineWidth = 1;
             ttText = ToolBoxVolleyballRessource.getStringValue("DrawTB_C.lineBut_forwardWpuckLine_ToolTip");
-            for (int _a = 1; _a <= 3; _a++)
+            for (int butNum = 1; butNum <= 3; butNum++)
             {
-                ttValue = ttText + Convert.ToString(_a);
+                ttValue = ttText + Convert.ToString(butNum);
                 lineUsedSet = new DrawLineAvantRondelle(Color.Black, Convert.ToInt32(lineWidth), DrawModeEnum.SingleLine,
                     points, 2, new DrawNoLineEnd());
 
                 // Add new LineType Picture
-                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (_a - 1)
+                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (butNum - 1)
                     , top), new Size(fWidth, fHeight),
                     lineUsedSet, ToolTip1, ttValue, this);
                 lineBut.FlatStyle = FlatStyle.Popup;
@@ -245,14 +245,14 @@ namespace QuabeLix.ToolBox.Volleyball
             top = top + fHeight + 2;
             lineWidth = 1;
             ttText = ToolBoxVolleyballRessource.getStringValue("DrawTB_C.lineBut_Shoot_ToolTip");
-            for (int _a = 1; _a <= 3; _a++)
+            for (int butNum = 1; butNum <= 3; butNum++)
             {
-                ttValue = ttText + Convert.ToString(_a);
+                ttValue = ttText + Convert.ToString(butNum);
                 lineUsedSet = new DrawLineLancer(Color.Black, Convert.ToInt32(lineWidth), DrawModeEnum.SingleLine,
                     points, new DrawNoLineEnd());
 
                 // Add new LineType Picture
-                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (_a - 1)
+                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (butNum - 1)
                     , top), new Size(fWidth, fHeight),
                     lineUsedSet, ToolTip1, ttValue, this);
                 lineBut.FlatStyle = FlatStyle.Popup;
@@ -265,14 +265,14 @@ namespace QuabeLix.ToolBox.Volleyball
             top = top + fHeight + 2;
             lineWidth = 1;
             ttText = ToolBoxVolleyballRessource.getStringValue("DrawTB_C.lineBut_SideStep_ToolTip");
-            for (int _a = 1; _a <= 3; _a++)
+            for (int butNum = 1; butNum <= 3; butNum++)
             {
-                ttValue = ttText + Convert.ToString(_a);
+                ttValue = ttText + Convert.ToString(butNum);
                 lineUsedSet = new DrawLineSideStep(Color.Black, Convert.ToInt32(lineWidth), DrawModeEnum.SingleLine,
                     points, new DrawNoLineEnd());
 
                 // Add new LineType Picture
-                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (_a - 1)
+                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (butNum - 1)
                     , top), new Size(fWidth, fHeight),
                     lineUsedSet, ToolTip1, ttValue, this);
                 lineBut.FlatStyle = FlatStyle.Popup;
@@ -285,9 +285,9 @@ namespace QuabeLix.ToolBox.Volleyball
             top = top + fHeight + 2;
             lineWidth = 1;
             ttText = ToolBoxVolleyballRessource.getStringValue("DrawTB_C.lineBut_Curve_ToolTip");
-            for (int _a = 1; _a <= 3; _a++)
+            for (int butNum = 1; butNum <= 3; butNum++)
             {
-                ttValue = ttText + Convert.ToString(_a);
+                ttValue = ttText + Convert.ToString(butNum);
 
                 // Create the line picture
                 points.Clear();
@@ -302,7 +302,7 @@ namespace QuabeLix.ToolBox.Volleyball
                     points, new DrawNoLineEnd());
 
                 // Add new LineType Picture
-                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (_a - 1)
+                lineBut = new lineObj_But(new Point(left + (fWidth + 1) * (butNum - 1)
                     , top), new Size(fWidth, fHeight),
                     lineUsedSet, ToolTip1, ttValue, this);
                 lineBut.FlatStyle = FlatStyle.Popup;
@@ -450,9 +450,9 @@ namespace QuabeLix.ToolBox.Volleyball
             Color tColor;
 
             // set up the 1st row of color boxes
-            for (int _a = 0; _a < GlobalPrefs.NumOfColorPicks / 2; _a++)
+            for (int colorIndex = 0; colorIndex < GlobalPrefs.NumOfColorPicks / 2; colorIndex++)
             {
-                tColor = GlobalPrefs.getColor(_a);
+                tColor = GlobalPrefs.getColor(colorIndex);
 
                 Color_But colorBut;
 
@@ -469,9 +469,9 @@ namespace QuabeLix.ToolBox.Volleyball
             // set up the 2st row of color boxes
             left2 = 1;
             top2 = top2 + fHeight + 1;
-            for (int _a = GlobalPrefs.NumOfColorPicks / 2; _a <= GlobalPrefs.NumOfColorPicks - 1; _a++)
+            for (int colorIndex = GlobalPrefs.NumOfColorPicks / 2; colorIndex <= GlobalPrefs.NumOfColorPicks - 1; colorIndex++)
             {
-                tColor = GlobalPrefs.getColor(_a);
+                tColor = GlobalPrefs.getColor(colorIndex);
 
                 Color_But colorBut;
 
@@ -716,10 +716,10 @@ namespace QuabeLix.ToolBox.Volleyball
             left2 = 3;
             top2 = 8;
 
-            for (int _a = butVal; _a < butVal + 6; _a++)
+            for (int butNum = butVal; butNum < butVal + 6; butNum++)
             {
-                String textBut = UtilsPref.getUserPref("DrawTB_Volleyball.QuickBut_" + _a.ToString().Trim() + ".text",
-                    ToolBoxVolleyballRessource.getStringValue("DrawTB_C.QuickBut_" + _a.ToString().Trim() + ".text")
+                String textBut = UtilsPref.getUserPref("DrawTB_Volleyball.QuickBut_" + butNum.ToString().Trim() + ".text",
+                    ToolBoxVolleyballRessource.getStringValue("DrawTB_C.QuickBut_" + butNum.ToString().Trim() + ".text")
                     ).ToString();
                 qButton = new qTextObj_But(new Point(left2, top2),
                     new Size(fWidth, fHeight), textBut, ToolTip1, ttText, this);
@@ -734,10 +734,10 @@ namespace QuabeLix.ToolBox.Volleyball
             }
             left2 = qButton.Left + qButton.Width + 2;
             top2 = 8;
-            for (int _a = butVal + 6; _a < butVal + (6 * 2); _a++)
+            for (int butNum = butVal + 6; butNum < butVal + (6 * 2); butNum++)
             {
-                String textBut = UtilsPref.getUserPref("DrawTB_Volleyball.QuickBut_" + _a.ToString().Trim() + ".text",
-                    ToolBoxVolleyballRessource.getStringValue("DrawTB_C.QuickBut_" + _a.ToString().Trim() + ".text")
+                String textBut = UtilsPref.getUserPref("DrawTB_Volleyball.QuickBut_" + butNum.ToString().Trim() + ".text",
+                    ToolBoxVolleyballRessource.getStringValue("DrawTB_C.QuickBut_" + butNum.ToString().Trim() + ".text")
                     ).ToString();
                 qButton = new qTextObj_But(new Point(left2, top2),
                     new Size(fWidth, fHeight), textBut, ToolTip1, ttText, this);
@@ -752,10 +752,10 @@ namespace QuabeLix.ToolBox.Volleyball
             }
             left2 = qButton.Left + qButton.Width + 2;
             top2 = 8;
-            for (int _a = butVal + (6 * 2); _a < butVal + (6 * 3); _a++)
+            for (int butNum = butVal + (6 * 2); butNum < butVal + (6 * 3); butNum++)
             {
-                String textBut = UtilsPref.getUserPref("DrawTB_Volleyball.QuickBut_" + _a.ToString().Trim() + ".text",
-                    ToolBoxVolleyballRessource.getStringValue("DrawTB_C.QuickBut_" + _a.ToString().Trim() + ".text")
+                String textBut = UtilsPref.getUserPref("DrawTB_Volleyball.QuickBut_" + butNum.ToString().Trim() + ".text",
+                    ToolBoxVolleyballRessource.getStringValue("DrawTB_C.QuickBut_" + butNum.ToString().Trim() + ".text")
                     ).ToString();
                 qButton = new qTextObj_But(new Point(left2, top2),
                     new Size(fWidth, fHeight), textBut, ToolTip1, ttText, this);
@@ -1207,10 +1207,10 @@ namespace QuabeLix.ToolBox.Volleyball
 
         public override void saveTextButtonText()
         {
-            for (int _a = 1; _a <= 18; _a++)
+            for (int butNum = 1; butNum <= 18; butNum++)
             {
-                UtilsPref.setUserPref("DrawTB_Volleyball.QuickBut_" + _a.ToString().Trim() + ".text",
-                    ((qTextObj_But)this.TextButList[_a - 1]).ButChar
+                UtilsPref.setUserPref("DrawTB_Volleyball.QuickBut_" + butNum.ToString().Trim() + ".text",
+                    ((qTextObj_But)this.TextButList[butNum - 1]).ButChar
                 );
             }
         }
