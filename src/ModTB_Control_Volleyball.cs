@@ -328,25 +328,25 @@ namespace QuabeLix.ToolBox.Volleyball {
 				} else {
 					clHeadLabel.BackColor = SystemColors.InactiveCaption;
 				}
-				SolidBrush bkgrBrush;
+				SolidBrush drawBrush;
 
-				string DrillStr = resmgr.GetString("clHeadLabel_Vert_Text");
+				string drawString = resmgr.GetString("clHeadLabel_Vert_Text");
 				FontFamily drawFamily = new FontFamily("Arial");
 				Font drawFont = new Font(drawFamily,10.0f,FontStyle.Bold,GraphicsUnit.Point);
 				PointF drawPoint = new PointF(1f,10.0f);
 				StringFormat dFormat = new StringFormat();
 				if (somethingActive) {
-					bkgrBrush = new SolidBrush(SystemColors.ActiveCaptionText);
+					drawBrush = new SolidBrush(SystemColors.ActiveCaptionText);
 				} else {
-					bkgrBrush = new SolidBrush(SystemColors.InactiveCaptionText);
+					drawBrush = new SolidBrush(SystemColors.InactiveCaptionText);
 				}
 				dFormat.FormatFlags = StringFormatFlags.DirectionVertical;
 
-				e.Graphics.DrawString(DrillStr,drawFont,bkgrBrush,
+				e.Graphics.DrawString(drawString,drawFont,drawBrush,
 					drawPoint,dFormat);
 				drawFont.Dispose();
 				drawFamily.Dispose();
-				bkgrBrush.Dispose();
+				drawBrush.Dispose();
 				dFormat.Dispose();
 			}
 		}
