@@ -951,7 +951,7 @@ namespace QuabeLix.ToolBox.Volleyball
             rinkText_LB = new Label();
             rinkText_Close = new Button();
 
-            rinkText_TB.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            rinkText_TB.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             rinkText_TB.ForeColor = Color.Black;
             rinkText_TB.Location = new Point(3, 35);
             rinkText_TB.Name = "rinkText_TB";
@@ -962,7 +962,7 @@ namespace QuabeLix.ToolBox.Volleyball
             rinkText_TB.LostFocus += new EventHandler(this.rinkText_TB_LostFocus);
             rinkText_TB.Click += new EventHandler(this.rinkText_TB_Click);
 
-            rinkText_FontBut.Font = new Font("Microsoft Sans Serif", 8.5F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            rinkText_FontBut.Font = new Font("Microsoft Sans Serif", 8.5F, FontStyle.Bold, GraphicsUnit.Point, 0);
             rinkText_FontBut.Location = new Point(31, 90);
             rinkText_FontBut.Name = "rinkText_FontBut";
             rinkText_FontBut.Size = new Size(120, 23);
