@@ -90,7 +90,7 @@ namespace QuabeLix.ToolBox.Volleyball
 
 			//____
 			DrawObject drawLine;
-			ArrayList col = new ArrayList();;
+			ArrayList col = new ArrayList();
 
 			//____ Single Pass
 
@@ -105,7 +105,7 @@ namespace QuabeLix.ToolBox.Volleyball
 			obBut.FlatStyle = FlatStyle.Popup;
 			obBut.MouseEnter += new System.EventHandler(mouseOverOpen);
 			obBut.MouseLeave += new System.EventHandler(mouseLeaveOpen);
-			openPanel.Controls.Add(obBut); ;
+			openPanel.Controls.Add(obBut);
 			dy += buth+2;
 
 			//____
@@ -116,7 +116,7 @@ namespace QuabeLix.ToolBox.Volleyball
 			obBut.FlatStyle = FlatStyle.Popup;
 			obBut.MouseEnter += new System.EventHandler(mouseOverOpen);
 			obBut.MouseLeave += new System.EventHandler(mouseLeaveOpen);
-			openPanel.Controls.Add(obBut); ;
+			openPanel.Controls.Add(obBut);
 			dy += buth+2;
 
 			//_______________________________________________________
