@@ -49,12 +49,12 @@ namespace QuabeLix.ToolBox.Volleyball
 			this.opHeadLabel.TextAlign =ContentAlignment.MiddleCenter;
 			this.opHeadLabel.Text = resmgr.GetString("opHeadLabel_Text");
 			this.ToolTip1.SetToolTip(this.opHeadLabel, resmgr.GetString("opHeadLabel_ToolTip"));
-			this.MainResize(this.mainRect);		// envoi des attributs dimensionnels sp?cifiques au redimensionnement principal
+			this.MainResize(this.mainRect);		// envoi des attributs dimensionnels spécifiques au redimensionnement principal
 			
-			this.CloseIt(true);				// > on ferme le controle au d?marrage
+			this.CloseIt(true);				// > on ferme le controle au démarrage
 
 			string ttext=resmgr.GetString("lineBut_forward_ToolTip");	// le ToolTipText pour les boutons
-			int curX=5;		// coordonn?es initiales
+			int curX=5;		// coordonnées initiales
 			int curY=5;		//       du premier boutons
 			int Wid=16;		// dimensions du bouton
 			int Heig=16;	//

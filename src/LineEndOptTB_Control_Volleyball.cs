@@ -51,10 +51,10 @@ namespace QuabeLix.ToolBox.Volleyball
 			this.opHeadLabel.TextAlign =ContentAlignment.MiddleCenter;
 			this.opHeadLabel.Text = resmgr.GetString("opHeadLabel_Text");
 			this.ToolTip1.SetToolTip(this.opHeadLabel, resmgr.GetString("opHeadLabel_ToolTip"));
-			this.MainResize(this.mainRect);		// envoi des attributs dimensionnels sp?cifiques au redimensionnement principal
-			this.CloseIt(true);				// > on ferme le controle au d?marrage
+			this.MainResize(this.mainRect);		// envoi des attributs dimensionnels spécifiques au redimensionnement principal
+			this.CloseIt(true);				// > on ferme le controle au démarrage
 
-			int curX=5;			// coordonn?es initiales
+			int curX=5;			// coordonnées initiales
 			int curY=5;			//       du premier bouton
 			int wid=28;			// dimensions du bouton
 			int haut=17;		//
