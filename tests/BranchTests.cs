@@ -9,7 +9,7 @@ using QuabeLix.ToolBoxLib.ToolBoxDisp;
 using Xunit;
 
 /// <summary>
-/// The branches that the jobs rest on: dock edge, vertical head, draw mode, horizontal layout.
+/// The branches that the module's uses rest on: dock edge, vertical head, draw mode, horizontal layout.
 /// </summary>
 public class BranchTests
 {

@@ -28,9 +28,9 @@ using QuabeLix.Utils;
 using Xunit;
 
 /// <summary>
-/// One test a job of shared/JOBS.md, through the manager on a Form.
+/// One test a use of the module, through the manager on a Form.
 /// </summary>
-public class JobTests
+public class ModuleTests
 {
 	internal static readonly Type[] LineEnds = {
 		typeof(DrawNoLineEnd), typeof(DrawTeteFleche), typeof(DrawTeteFlecheArret), typeof(DrawPivot),
